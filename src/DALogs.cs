@@ -2,6 +2,8 @@ using System;
 using System.Configuration;
 using MySql.Data.MySqlClient;
 
+namespace WCF_Ixdato.Util;
+
 /// <summary>
 /// Writes one row to the logs table on a separate "cnx_dorsaren_logs" connection. The timestamp
 /// comes from the database server's NOW(), not the app clock.

@@ -36,7 +36,6 @@ using Sentry;
                         // Añadir más opciones para asegurar la inicialización
                         Debug = true,  // Aumentar el nivel de debug
                         TracesSampleRate = 1.0,  // 100% de muestreo para debugging
-                        EnableTracing = true,  // Habilitar tracing
                         IsGlobalModeEnabled = true,  // Importante para aplicaciones sin HTTP context
 
                         // Configuración específica para aplicaciones .NET Framework

@@ -43,7 +43,7 @@ namespace WCF_Ixdato.DA
             {
                 try
                 {                    
-                    db.Insert(item, null, null, null, null);
+                    db.Insert(item);
                     return true;
                 }
                 catch (Exception ex)
@@ -111,7 +111,7 @@ namespace WCF_Ixdato.DA
                         .Update();
                     }
                     else {
-                        db.Insert(item, null, null, null, null);
+                        db.Insert(item);
                     }                    
                     return true;
                 }
