@@ -235,6 +235,121 @@ namespace WCF_Ixdato.DA
                 return null;
             }
         }
+        /// <summary>
+        /// Transformed items finished in the window come in. tbl_transformacion has no local column (only outlet 8
+        /// transforms), so idlocal only goes to the log; the same holds for the next four methods.
+        /// </summary>
+        public static List<BEKardex> in_transformacionFrutas(int idlocal, string fechaini, string fechafin)
+        {
+            try
+            {
+                using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    var query1 = db.tbl_transformacion_detalle.Join(db.tbl_transformacion, det => det.tra_int_id, cab => cab.tra_int_id, (det, cab) => new { det, cab }).Where(h => h.cab.tra_dat_finalizacion >= DateTime.Parse(fechaini) && h.cab.tra_dat_finalizacion <= DateTime.Parse(fechafin)).Select(h => new BEKardex { insumo = h.det.tra_int_insumotransformado, ingreso = h.det.tra_dec_cantidadtransformada, salida = 0 }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
+                    return query1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAKardex.in_transformacionFrutas", $"idlocal: {idlocal} fechaini: {fechaini} fechafin: {fechafin}");
+                return null;
+            }
+        }
+        /// <summary>
+        /// Items taken for transformations finished in the window go out.
+        /// </summary>
+        public static List<BEKardex> out_transformacionFrutas(int idlocal, string fechaini, string fechafin)
+        {
+            try
+            {
+                using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    var query1 = db.tbl_transformacion_pedido.Join(db.tbl_transformacion, det => det.tra_int_id, cab => cab.tra_int_id, (det, cab) => new { det, cab }).Where(h => h.cab.tra_dat_finalizacion >= DateTime.Parse(fechaini) && h.cab.tra_dat_finalizacion <= DateTime.Parse(fechafin)).Select(h => new BEKardex { insumo = h.det.tra_int_insumopedido, ingreso = 0, salida = h.det.tra_dec_cantidadpedido }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
+                    return query1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAKardex.out_transformacionFrutas", $"idlocal: {idlocal} fechaini: {fechaini} fechafin: {fechafin}");
+                return null;
+            }
+        }
+        /// <summary>
+        /// Other items produced by transformations finished in the window come in.
+        /// </summary>
+        public static List<BEKardex> in_transformacionOtros(int idlocal, string fechaini, string fechafin)
+        {
+            try
+            {
+                using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    var query1 = db.tbl_transformacion_costo.Join(db.tbl_transformacion, det => det.tra_int_id, cab => cab.tra_int_id, (det, cab) => new { det, cab }).Where(h => h.cab.tra_dat_finalizacion >= DateTime.Parse(fechaini) && h.cab.tra_dat_finalizacion <= DateTime.Parse(fechafin)).Select(h => new BEKardex { insumo = h.det.tra_int_insumotransformado, ingreso = h.det.tra_dec_cantidadutilizada, salida = 0 }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
+                    return query1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAKardex.in_transformacionOtros", $"idlocal: {idlocal} fechaini: {fechaini} fechafin: {fechafin}");
+                return null;
+            }
+        }
+        /// <summary>
+        /// Confirmed in the window: the real quantity less the transformed one, split like check_ordencompra.
+        /// </summary>
+        public static List<BEKardex> check_transformacion(int idlocal, string fechaini, string fechafin)
+        {
+            try
+            {
+                using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    var query1 = db.tbl_transformacion_detalle.Join(db.tbl_transformacion, det => det.tra_int_id, cab => cab.tra_int_id, (det, cab) => new { det, cab }).Where(h => h.cab.tra_dat_confirmacion >= DateTime.Parse(fechaini) && h.cab.tra_dat_confirmacion <= DateTime.Parse(fechafin)).Select(h => new BEKardex { insumo = h.det.tra_int_insumotransformado, ingreso = (h.det.tra_dec_cantidadreal - h.det.tra_dec_cantidadtransformada) > 0 ? (h.det.tra_dec_cantidadreal - h.det.tra_dec_cantidadtransformada) : 0, salida = (h.det.tra_dec_cantidadreal - h.det.tra_dec_cantidadtransformada) < 0 ? ((h.det.tra_dec_cantidadreal - h.det.tra_dec_cantidadtransformada) * -1) : 0 }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
+                    return query1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAKardex.check_transformacion", $"idlocal: {idlocal} fechaini: {fechaini} fechafin: {fechafin}");
+                return null;
+            }
+        }
+        /// <summary>
+        /// Confirmed in the window: what was taken less what was finally used comes back in.
+        /// </summary>
+        public static List<BEKardex> check_transformacionPedidos(int idlocal, string fechaini, string fechafin)
+        {
+            try
+            {
+                using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    var query1 = db.tbl_transformacion_pedido.Join(db.tbl_transformacion, det => det.tra_int_id, cab => cab.tra_int_id, (det, cab) => new { det, cab }).Where(h => h.cab.tra_dat_confirmacion >= DateTime.Parse(fechaini) && h.cab.tra_dat_confirmacion <= DateTime.Parse(fechafin)).Select(h => new BEKardex { insumo = h.det.tra_int_insumopedido, ingreso = (h.det.tra_dec_cantidadpedido - h.det.tra_dec_cantidadfinal) > 0 ? (h.det.tra_dec_cantidadpedido - h.det.tra_dec_cantidadfinal) : 0, salida = (h.det.tra_dec_cantidadpedido - h.det.tra_dec_cantidadfinal) < 0 ? ((h.det.tra_dec_cantidadpedido - h.det.tra_dec_cantidadfinal) * -1) : 0 }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
+                    return query1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAKardex.check_transformacionPedidos", $"idlocal: {idlocal} fechaini: {fechaini} fechafin: {fechafin}");
+                return null;
+            }
+        }
+        /// <summary>
+        /// Adjustments booked on transformed items (idtipoitem 1): tipo 1 comes in, tipo 0 goes out.
+        /// </summary>
+        public static List<BEKardex> check_transformacionAjustes(int idlocal, string fechaini, string fechafin)
+        {
+            try
+            {
+                using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    var query1 = (from cab in db.tbcompramenor where cab.estado.Equals(1) && cab.idtipoitem.Equals(1) && cab.idlocal.Equals(idlocal) && cab.dfecha >= DateTime.Parse(fechaini) && cab.dfecha <= DateTime.Parse(fechafin) select new BEKardex { insumo = cab.idinsumo, ingreso = cab.tipo.Equals(1) ? cab.ncantidad : 0, salida = cab.tipo.Equals(0) ? cab.ncantidad : 0 }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
+                    return query1;
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAKardex.check_transformacionAjustes", $"idlocal: {idlocal} fechaini: {fechaini} fechafin: {fechafin}");
+                return null;
+            }
+        }
         public static bool regularizar(tbcompramenor item)
         {
             using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))

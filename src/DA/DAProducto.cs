@@ -10,6 +10,128 @@ namespace WCF_Ixdato.DA
     public static class DAProducto
     {
         /// <summary>
+        /// Lists the products whose sync flag for the given branch is still 0, in the same way as
+        /// listarPresentacion: branches 0 to 7 and 9, any other value returns null.
+        /// </summary>
+        public static List<BEProducto> listar(int idlocal)
+        {
+            try
+            {
+                using (var db = new DataModelsMast.Db9bdbe0FexmastDB("cnx_dorsaren"))
+                {
+                    switch (idlocal)
+                    {
+                        case 0:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local0.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 1:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local1.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 2:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local2.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 3:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local3.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 4:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local4.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 5:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local5.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 6:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local6.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 7:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local7.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        case 9:
+                            return ((from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     where detalle.local9.Equals(0)
+                                     select new BEProducto
+                                     {
+                                         idproducto = item.idproducto,
+                                         cnombreproducto = item.cnombreproducto,
+                                         lestado = item.lestado,
+                                         idcategoria = item.idcategoria
+                                     }).ToList());
+                        default:
+                            return null;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Helper.LogSentryIO(ex, "DAProducto.listar", string.Format("idlocal: {0}", idlocal));
+                return null;
+            }
+        }
+        /// <summary>
         /// Sets the per-branch flag on one product's sync row to 1, so that branch's pending list
         /// no longer includes it. Accepted branch numbers are 0 to 7 and 9; any other value,
         /// including 8, returns false without opening a query. A true result means the update ran
