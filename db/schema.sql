@@ -34,6 +34,9 @@ CREATE TABLE `tbventa` (
   `nnumeroboleta_ncd` varchar(100) NULL,
   `idtipoticket_ncd` int(11) NULL,
   `dfechacaja` datetime NULL,
+  -- Not mapped; read and set by the electronic-invoicing procedures below.
+  `nprocesado_kevlarfact` int(11) NOT NULL DEFAULT 0,
+  `fechaanulacion` datetime NULL,
   PRIMARY KEY (`idventa`, `idlocal`, `idboleta`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -463,3 +466,72 @@ CREATE TABLE `logs` (
   `fecha_registro` datetime NULL,
   PRIMARY KEY (`id`)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Electronic invoicing of manual receipts: the ticket types with their fiscal code, the tramas
+-- written for the invoicing service, and the four procedures DABilly calls.
+CREATE TABLE `tbtipoticket` (
+  `idtipoticket` int(11) NOT NULL,
+  `tallevo_vch_codfiscal` varchar(10) NOT NULL,
+  PRIMARY KEY (`idtipoticket`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE `tbinterface` (
+  `idinterface` int(11) NOT NULL AUTO_INCREMENT,
+  `trs_vch_trama` longtext NULL,
+  PRIMARY KEY (`idinterface`)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+DELIMITER $$
+
+-- The sales of a local not yet processed.
+CREATE PROCEDURE `PA_ITX_FACTURACION_ELECTRONICA_LISTAR`(IN pi_idlocal INT)
+BEGIN
+  SELECT v.idventa, v.nnumeroboleta, t.tallevo_vch_codfiscal, t.idtipoticket, v.idempresa, v.idusuario,
+         v.nruc, v.nanulada, v.fechaanulacion, v.nprocesado_kevlarfact
+  FROM tbventa v
+  JOIN tbtipoticket t ON t.idtipoticket = v.ntipoticket
+  WHERE v.idlocal = pi_idlocal AND v.nprocesado_kevlarfact = 0
+  ORDER BY v.idventa;
+END$$
+
+-- Writes the trama of the sale with that number, ticket type and company: a first line
+-- numero|ruc|fecha|total, then idpresentacionproducto|cantidad|preciounitario|subtotal per line.
+-- Returns codigo, the new idinterface, or 0 when no sale matches.
+CREATE PROCEDURE `PA_ITX_FACTURACION_ELECTRONICA`(IN p_NumeroDocumento VARCHAR(100), IN p_TipoDocumento VARCHAR(20),
+                                                  IN p_Compania VARCHAR(20), IN p_Usuario BIGINT)
+BEGIN
+  DECLARE v_idventa INT DEFAULT NULL;
+  DECLARE v_idlocal INT;
+  DECLARE v_idboleta INT;
+  DECLARE v_cabecera LONGTEXT;
+  DECLARE v_lineas LONGTEXT;
+  SELECT idventa, idlocal, idboleta,
+         CONCAT_WS('|', nnumeroboleta, IFNULL(nruc, ''), DATE_FORMAT(dfecha, '%Y-%m-%d'), npreciototal)
+    INTO v_idventa, v_idlocal, v_idboleta, v_cabecera
+  FROM tbventa
+  WHERE nnumeroboleta = p_NumeroDocumento AND ntipoticket = p_TipoDocumento AND idempresa = p_Compania
+  LIMIT 1;
+  IF v_idventa IS NULL THEN
+    SELECT 0 AS codigo;
+  ELSE
+    SELECT GROUP_CONCAT(CONCAT_WS('|', idpresentacionproducto, ncantidad, npreciounitario, npreciosubtotal)
+                        ORDER BY idventadetalle SEPARATOR '\n')
+      INTO v_lineas
+    FROM tbventadetalle
+    WHERE idventa = v_idventa AND idlocal = v_idlocal AND idboleta = v_idboleta;
+    INSERT INTO tbinterface (trs_vch_trama) VALUES (CONCAT_WS('\n', v_cabecera, v_lineas));
+    SELECT LAST_INSERT_ID() AS codigo;
+  END IF;
+END$$
+
+CREATE PROCEDURE `PA_ITX_FACTURACION_ELECTRONICA_INTERFACE`(IN pi_idinterface BIGINT)
+BEGIN
+  SELECT trs_vch_trama FROM tbinterface WHERE idinterface = pi_idinterface;
+END$$
+
+CREATE PROCEDURE `PA_ITX_FACTURACION_ELECTRONICA_ACTUALIZAR`(IN pi_idventa BIGINT)
+BEGIN
+  UPDATE tbventa SET nprocesado_kevlarfact = 1 WHERE idventa = pi_idventa;
+END$$
+
+DELIMITER ;

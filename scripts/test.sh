@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Builds the service and its tests, loads db/schema.sql into a fresh dorsaren database and runs the
-# xunit tests under Mono; ends with one line "N passed, N failed".
+# Builds the service and its tests, loads db/schema.sql into a fresh dorsaren database, starts the
+# stand-ins (scripts/stubs.sh) and runs the xunit tests under Mono; ends with one line
+# "N passed, N failed".
 set -euo pipefail
 cd "$(dirname "$0")/.."
 scripts/prepare.sh --fresh
+scripts/stubs.sh
 dotnet build tests/Tests.csproj -nologo -v q
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 set +e

@@ -31,7 +31,7 @@ using Sentry;
                     // Configurar opciones de Sentry con más logging
                     var options = new SentryOptions
                     {
-                        Dsn = "https://YOUR_SENTRY_PUBLIC_KEY@o0.ingest.us.sentry.io/0",
+                        Dsn = System.Configuration.ConfigurationManager.AppSettings["SENTRY_DSN"],
 
                         // Añadir más opciones para asegurar la inicialización
                         Debug = true,  // Aumentar el nivel de debug

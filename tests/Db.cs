@@ -1,4 +1,5 @@
 using System.Configuration;
+using System.IO;
 using MySql.Data.MySqlClient;
 using Xunit;
 
@@ -12,6 +13,9 @@ namespace Tests
     /// </summary>
     public static class Db
     {
+        /// <summary>Where scripts/stubs.sh's stand-ins keep what they receive.</summary>
+        public static readonly string Stubs = Path.Combine(Path.GetTempPath(), "dorsaren-stubs");
+
         static MySqlCommand Comando(MySqlConnection cnx, string sql, object[] valores)
         {
             var command = new MySqlCommand(sql, cnx);

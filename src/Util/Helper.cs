@@ -39,7 +39,7 @@ namespace WCF_Ixdato.Util
             RestRequest request = new RestRequest();
             try
             {
-                client.BaseUrl = new Uri("https://api.mailgun.net/v3");
+                client.BaseUrl = new Uri(ConfigurationManager.AppSettings["MAILGUN_URL"]);
                 client.Authenticator = new HttpBasicAuthenticator("api", ConfigurationManager.AppSettings["MAILGUN_API_KEY"]);
                 request.AddParameter("domain", ConfigurationManager.AppSettings["MAILGUN_DOMAIN"], ParameterType.UrlSegment);
                 request.Resource = "{domain}/messages";
