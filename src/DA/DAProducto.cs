@@ -540,8 +540,9 @@ namespace WCF_Ixdato.DA
             }
         }
         /// <summary>
-        /// The result is true whenever the update does not throw, including when no sync row
-        /// matches the id.
+        /// Marks the branch's own column for the extra, for the branches 0 to 9 that listarExtra
+        /// accepts; any other branch returns false. The result is true whenever the update does not
+        /// throw, including when no sync row matches the id.
         /// </summary>
         public static bool sincronizarExtra(int id, int local)
         {
@@ -549,16 +550,45 @@ namespace WCF_Ixdato.DA
             {
                 try
                 {
-                    // The branch number is written only to the log and never picks the column.
-                    // Whatever value arrives, this marks local1 for the extra, and it returns true
-                    // even when no row has that idextra.
-                    db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local1, 1).Update();
-                    return true;
+                    switch (local)
+                    {
+                        case 0:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local0, 1).Update();
+                            return true;
+                        case 1:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local1, 1).Update();
+                            return true;
+                        case 2:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local2, 1).Update();
+                            return true;
+                        case 3:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local3, 1).Update();
+                            return true;
+                        case 4:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local4, 1).Update();
+                            return true;
+                        case 5:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local5, 1).Update();
+                            return true;
+                        case 6:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local6, 1).Update();
+                            return true;
+                        case 7:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local7, 1).Update();
+                            return true;
+                        case 8:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local8, 1).Update();
+                            return true;
+                        case 9:
+                            db.tbproductoextrassync.Where(p => p.idextra.Equals(id)).Set(p => p.local9, 1).Update();
+                            return true;
+                        default:
+                            return false;
+                    }
                 }
                 catch (Exception ex)
                 {
-                    // Both arguments are logged even though only id affects the update, so the log
-                    // shows which branch made the request.
+                    // Both arguments are logged, so the log shows which branch made the request.
                     Helper.LogSentryIO(ex, "DAProducto.sincronizarExtra", string.Format("id: {0} local: {1}", id, local));
                     return false;
                 }
