@@ -95,6 +95,8 @@ namespace Tests
                 new BEInventarioDetalle { ivd_int_item = 101, ivd_dec_cantidad = 3m }
             };
             Assert.True(servicio.actualizarInventario(hoja).exito);
+            // Sent a third time unchanged: the lines already held are not added again.
+            Assert.True(servicio.actualizarInventario(hoja).exito);
 
             Assert.Equal(1L, Db.Valor("SELECT COUNT(*) FROM tbl_tallevo_inventario"));
             var id = Db.Valor("SELECT inv_int_id FROM tbl_tallevo_inventario");

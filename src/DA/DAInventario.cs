@@ -82,10 +82,9 @@ namespace WCF_Ixdato.DA
                     foreach (var item in detalle)
                     {
                         // Only unreviewed lines (ivd_int_revisado 0) of this sheet for the same
-                        // item whose quantity differs are matched. A line whose quantity already
-                        // equals the new one is not matched either, so it falls to the insert
-                        // branch and a second line for the same item is added.
-                        var encontro = db.tbl_tallevo_inventario_detalle.Where(p => p.ivd_int_revisado.Equals(0) && p.ivd_int_item.Equals(item.ivd_int_item) && p.inv_int_id.Equals(cabecera.inv_int_id) && !p.ivd_dec_cantidad.Equals(item.ivd_dec_cantidad)).FirstOrDefault();
+                        // item are matched, whatever their quantity; only an item the sheet does
+                        // not hold yet falls to the insert branch.
+                        var encontro = db.tbl_tallevo_inventario_detalle.Where(p => p.ivd_int_revisado.Equals(0) && p.ivd_int_item.Equals(item.ivd_int_item) && p.inv_int_id.Equals(cabecera.inv_int_id)).FirstOrDefault();
                         if (encontro == null)
                         {
                             item.inv_int_id = cabecera.inv_int_id;
