@@ -19,110 +19,48 @@ namespace WCF_Ixdato.DA
             {
                 using (var db = new DataModelsMast.Db9bdbe0FexmastDB("cnx_dorsaren"))
                 {
+                    var pendientes = from item in db.tbproducto
+                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
+                                     select new { item, detalle };
                     switch (idlocal)
                     {
                         case 0:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local0.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local0.Equals(0));
+                            break;
                         case 1:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local1.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local1.Equals(0));
+                            break;
                         case 2:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local2.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local2.Equals(0));
+                            break;
                         case 3:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local3.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local3.Equals(0));
+                            break;
                         case 4:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local4.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local4.Equals(0));
+                            break;
                         case 5:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local5.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local5.Equals(0));
+                            break;
                         case 6:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local6.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local6.Equals(0));
+                            break;
                         case 7:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local7.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local7.Equals(0));
+                            break;
                         case 9:
-                            return ((from item in db.tbproducto
-                                     join detalle in db.tbproductosync on item.idproducto equals detalle.idproducto
-                                     where detalle.local9.Equals(0)
-                                     select new BEProducto
-                                     {
-                                         idproducto = item.idproducto,
-                                         cnombreproducto = item.cnombreproducto,
-                                         lestado = item.lestado,
-                                         idcategoria = item.idcategoria
-                                     }).ToList());
+                            pendientes = pendientes.Where(x => x.detalle.local9.Equals(0));
+                            break;
                         default:
                             return null;
                     }
+                    return pendientes.Select(x => new BEProducto
+                    {
+                        idproducto = x.item.idproducto,
+                        cnombreproducto = x.item.cnombreproducto,
+                        lestado = x.item.lestado,
+                        idcategoria = x.item.idcategoria
+                    }).ToList();
                 }
             }
             catch (Exception ex)
