@@ -36,7 +36,7 @@ public class DABilly
     {
         string nombre_sp = "PA_ITX_FACTURACION_ELECTRONICA_LISTAR";
         List<SincronizadorBE> rq = new List<SincronizadorBE>();
-        MySqlConnection cnx = new MySqlConnection();
+        using MySqlConnection cnx = new MySqlConnection();
         cnx.ConnectionString = ConfigurationManager.ConnectionStrings["cnx_dorsaren"].ConnectionString;
 
         try
@@ -67,8 +67,8 @@ public class DABilly
                 item.procesado = int.Parse(DataReader["nprocesado_kevlarfact"].ToString());
                 rq.Add(item);
             }
-            // The reader and connection are closed only on success; when an exception is thrown
-            // they are left to the garbage collector.
+            // On success they are closed here; when an exception is thrown, disposing the
+            // connection at the end of the method closes the reader with it.
             DataReader.Close();
             DataReader.Dispose();
             cnx.Close();
@@ -93,7 +93,7 @@ public class DABilly
     {
         string nombre_sp = "PA_ITX_FACTURACION_ELECTRONICA";
         int rq = 0;
-        MySqlConnection cnx = new MySqlConnection();
+        using MySqlConnection cnx = new MySqlConnection();
         cnx.ConnectionString = ConfigurationManager.ConnectionStrings["cnx_dorsaren"].ConnectionString;
 
         try
@@ -120,7 +120,6 @@ public class DABilly
             }
             DataReader.Close();
             DataReader.Dispose();
-            // The connection is closed but not disposed here, unlike the listing method.
             cnx.Close();
 
         }
@@ -141,7 +140,7 @@ public class DABilly
     {
         string nombre_sp = "PA_ITX_FACTURACION_ELECTRONICA_INTERFACE";
         string rq = "";
-        MySqlConnection cnx = new MySqlConnection();
+        using MySqlConnection cnx = new MySqlConnection();
         cnx.ConnectionString = ConfigurationManager.ConnectionStrings["cnx_dorsaren"].ConnectionString;
 
         try
@@ -179,7 +178,7 @@ public class DABilly
     public static bool FEX_sincronizarComprobantesManuales(int id)
     {
         string nombre_sp = "PA_ITX_FACTURACION_ELECTRONICA_ACTUALIZAR";
-        MySqlConnection cnx = new MySqlConnection();
+        using MySqlConnection cnx = new MySqlConnection();
         cnx.ConnectionString = ConfigurationManager.ConnectionStrings["cnx_dorsaren"].ConnectionString;
 
         try

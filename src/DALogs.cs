@@ -13,7 +13,7 @@ public static class DALogs
 
     public static void Registrar(string metodo, string body, string stackTrace)
     {
-        MySqlConnection cnx = new MySqlConnection();
+        using MySqlConnection cnx = new MySqlConnection();
         cnx.ConnectionString = ConfigurationManager.ConnectionStrings["cnx_dorsaren_logs"].ConnectionString;
 
         try

@@ -56,6 +56,7 @@ namespace WCF_Ixdato.BL
                             }
                         }                       
                     }
+                    servicio.Close();
                 }
             }
             catch (Exception ex)

@@ -172,15 +172,15 @@ namespace WCF_Ixdato.BL
                     string sql = "";
                     foreach (var mensaje in mensajes)
                     {
-                        // For outlet 8 on a past day, the recorded closing balance and current
-                        // stock are overwritten with the ledger figure. The message then becomes
-                        // the SQL text instead of the readable line.
+                        // For outlet 8 on a past day with actualiza, the recorded closing balance
+                        // and current stock are overwritten with the ledger figure. The message
+                        // then becomes the SQL text instead of the readable line.
                         if (DateTimeSystem.Peru(DateTime.UtcNow).ToString("yyyy-MM-dd") != fecha && idlocal.Equals(8))
                         {
                             sql = "update tbconsumo set his_dec_saldofinal = " + mensaje.cantidad_kardex.ToString() + " where his_int_turno = 2 and his_dat_fecha ='" + DateTime.Parse(fecha).ToString("yyyy-MM-dd") + "' and his_int_local = " + idlocal.ToString() + " and his_int_insumo = " + mensaje.insumo.ToString() + ";";
-                            DAKardex.regularizar(sql);
+                            if (actualiza) DAKardex.regularizar(sql);
                             sql = "update tbl_stock set sto_dec_actual = " + mensaje.cantidad_kardex.ToString() + " where loc_int_id = " + idlocal.ToString() + " and ins_int_id = " + mensaje.insumo.ToString() + ";";
-                            DAKardex.regularizar(sql);
+                            if (actualiza) DAKardex.regularizar(sql);
 
 
                         }
@@ -209,7 +209,7 @@ namespace WCF_Ixdato.BL
                 MethodBase methodInfo = MethodInfo.GetCurrentMethod();
                 // The error is logged and "" is returned, which callers cannot tell apart from "no
                 // differences".
-                Helper.LogSentryIO(ex, methodInfo.Name, methodInfo.GetParameters().ToString());
+                Helper.LogSentryIO(ex, methodInfo.Name, $"idlocal: {idlocal} fecha: {fecha} actualiza: {actualiza}");
                 return "";
             }
             return "";

@@ -156,7 +156,7 @@ namespace WCF_Ixdato.BL
                     var list_oc = oc.Where(x => x.oco_int_proveedor.Equals(p)).ToList();
 
                     //crear excel por proveedor y ordencompra
-                    OfficeOpenXml.ExcelPackage pack = new OfficeOpenXml.ExcelPackage();
+                    using OfficeOpenXml.ExcelPackage pack = new OfficeOpenXml.ExcelPackage();
                     OfficeOpenXml.ExcelWorksheet ws;
                     //proveedor
                     var proveedor_aux = DAProveedor.obtener(p);

@@ -356,11 +356,11 @@ namespace WCF_Ixdato.DA
             {
                 try
                 {
-                    var record = (from x in db.tbcompramenor where x.idlocal.Equals(item.idlocal) select x.idcompramenor).Max();
+                    var record = (from x in db.tbcompramenor where x.idlocal.Equals(item.idlocal) select (int?)x.idcompramenor).Max() ?? 0;
                     var recordManual = 0;
                     if (item.idlocal != 8)
                     {
-                        recordManual = (from x in db.tbcompramenor where x.idlocal.Equals(item.idlocal) select x.idmanual).Max();
+                        recordManual = (from x in db.tbcompramenor where x.idlocal.Equals(item.idlocal) select (int?)x.idmanual).Max() ?? 0;
                     }
                     item.idcompramenor = record + 1; item.idmanual = recordManual;
                     db.Insert(item);
@@ -376,7 +376,7 @@ namespace WCF_Ixdato.DA
         }
         public static bool regularizar(string sql)
         {
-            MySqlConnection cnx = new MySqlConnection();
+            using MySqlConnection cnx = new MySqlConnection();
             cnx.ConnectionString = ConfigurationManager.ConnectionStrings["cnx_dorsaren"].ToString();
             cnx.Open();
             MySqlCommand comando = new MySqlCommand(sql, cnx);

@@ -42,7 +42,7 @@ namespace WCF_Ixdato.DA
                 catch (Exception e)
                 {
                     var ser = JsonConvert.SerializeObject(item);
-                    Helper.LogSentryIO(e, "DAStock.actualizar",$"item: {item}");
+                    Helper.LogSentryIO(e, "DAStock.actualizar",$"item: {ser}");
                     return false;
                 }
             }
