@@ -25,11 +25,10 @@ namespace WCF_Ixdato.BL
         {
             try
             {
-                var hoy = fecha;
                 // The day window is built from text, so both bounds depend on fecha having no time
                 // part already.
-                var desde = hoy + " 00:00:00";
-                var hasta = hoy + " 23:59:59";
+                var desde = fecha + " 00:00:00";
+                var hasta = fecha + " 23:59:59";
 
                 var local = DALocal.obtener(idlocal).calias;
 

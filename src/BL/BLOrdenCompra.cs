@@ -143,7 +143,6 @@ namespace WCF_Ixdato.BL
         {
             try
             {
-                string[] hdr = new string[2];
                 string archivo = string.Empty;
                 byte[] archivoBinario;
                 var obj = new BEArchivo();
@@ -255,7 +254,6 @@ namespace WCF_Ixdato.BL
             }
             catch (Exception ex)
             {
-                string resultadoOperacion = ex.Message;
                 Helper.LogSentryIO(ex, "BLOrdencompra.generarOrden", string.Format("id: {0}, estado: {1}, numero: {2}, desde: {3}, hasta: {4}, proveedor: {5}, local: {6}", id, estado, numero, desde, hasta, proveedor, local));
 
                 // Null, not an empty list, signals failure to callers.

@@ -24,7 +24,6 @@ namespace WCF_Ixdato.Util
             // Windows and Linux use different zone ids for the same zone, which is why the id is
             // chosen by platform.
             TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(timeZoneId);
-            var datetime2 = time.ToTimeZoneTime(tzi);
             // The input must be UTC or Unspecified. ConvertTimeFromUtc throws for a Local-kind
             // value.
             return time.ToTimeZoneTime(tzi);
