@@ -110,7 +110,7 @@ namespace WCF_Ixdato.BL
                 {
                     // A line with no confirmation yet counts as 0 confirmed, so 10 counted gives
                     // -10.
-                    item.saldo = (decimal) 0 - item.ivd_dec_cantidad;
+                    item.saldo = 0m - item.ivd_dec_cantidad;
                 }
             }
 

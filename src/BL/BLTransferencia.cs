@@ -104,11 +104,11 @@ namespace WCF_Ixdato.BL
                 // counts as 0, so 0 confirmed against 5 received gives -5.
                 if (item.trd_dec_confirmaingreso != null)
                 {
-                    item.saldo = (item.trd_dec_confirmaingreso.Value) - ((item.trd_dec_cantidadingreso));
+                    item.saldo = item.trd_dec_confirmaingreso.Value - item.trd_dec_cantidadingreso;
                 }
                 else
                 {
-                    item.saldo = (0M) - ((item.trd_dec_cantidadingreso));
+                    item.saldo = 0m - item.trd_dec_cantidadingreso;
                 }
             }
 

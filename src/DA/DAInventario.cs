@@ -161,7 +161,7 @@ namespace WCF_Ixdato.DA
                     // Updates by line id with no other filter, so calling it again for the same
                     // line leaves it marked; an unknown id changes no rows and still returns true.
                     db.tbl_tallevo_inventario_detalle.Where(p => p.ivd_int_detalle.Equals(iddetalle))
-                                                 .Set(p => p.nsincronizado, (int)1).Update();
+                                                 .Set(p => p.nsincronizado, 1).Update();
                     return true;
                 }
                 catch (Exception ex)
