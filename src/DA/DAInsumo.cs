@@ -249,34 +249,33 @@ namespace WCF_Ixdato.DA
                     switch (local)
                     {
                         case 0:
-                            // The expression 0 + 1 is a constant 1, so the flag is set to 1
-                            // outright rather than incremented. Calling this twice for the same
-                            // item leaves the flag at 1.
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local0, 0 + 1).Update();
+                            // The flag is set to 1 outright rather than incremented. Calling this
+                            // twice for the same item leaves the flag at 1.
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local0, 1).Update();
                             return true;
                         case 1:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local1, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local1, 1).Update();
                             return true;
                         case 2:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local2, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local2, 1).Update();
                             return true;
                         case 3:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local3, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local3, 1).Update();
                             return true;
                         case 4:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local4, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local4, 1).Update();
                             return true;
                         case 5:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local5, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local5, 1).Update();
                             return true;
                         case 6:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local6, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local6, 1).Update();
                             return true;
                         case 7:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local7, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local7, 1).Update();
                             return true;
                         case 9:
-                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local9, 0 + 1).Update();
+                            db.tbinsumosync.Where(p => p.idinsumo.Equals(id)).Set(p => p.local9, 1).Update();
                             return true;
                     }
                     // An unknown branch number updates nothing and reports false, so the caller
@@ -452,31 +451,31 @@ namespace WCF_Ixdato.DA
                         case 0:
                             // The flag is set to the constant 1, so repeated calls are harmless
                             // and always leave it at 1.
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local0, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local0, 1).Update();
                             return true;
                         case 1:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local1, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local1, 1).Update();
                             return true;
                         case 2:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local2, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local2, 1).Update();
                             return true;
                         case 3:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local3, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local3, 1).Update();
                             return true;
                         case 4:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local4, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local4, 1).Update();
                             return true;
                         case 5:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local5, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local5, 1).Update();
                             return true;
                         case 6:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local6, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local6, 1).Update();
                             return true;
                         case 7:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local7, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local7, 1).Update();
                             return true;
                         case 9:
-                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local9, 0 + 1).Update();
+                            db.tbrecetariosync.Where(p => p.idrecetario.Equals(id)).Set(p => p.local9, 1).Update();
                             return true;
                     }
                     // An unknown branch number performs no update and reports false.
