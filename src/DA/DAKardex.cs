@@ -95,7 +95,7 @@ namespace WCF_Ixdato.DA
                 using (var db = new Db9bdbe0FexmastDB("cnx_dorsaren"))
                 {
                     var query1 = db.tbl_transferencia_detalle.Join(db.tbl_transferencia, det => det.trf_int_id, cab => cab.trf_int_id, (det, cab) => new { det, cab }).Where(h => (h.cab.trf_int_estado.Equals(4) || h.cab.trf_int_estado.Equals(3)) && h.cab.trf_dat_fechafin >= DateTime.Parse(fechaini) && h.cab.trf_dat_fechafin <= DateTime.Parse(fechafin) && h.cab.trf_int_localdestino.Equals(idlocal)).Select(h => new BEKardex { insumo = h.det.trd_int_insumo, ingreso = h.det.trd_dec_cantidadingreso, salida = 0 }).ToList().GroupBy(x => new { x.insumo }).Select(detalle => new BEKardex() { insumo = detalle.First().insumo, ingreso = detalle.Sum(c => c.ingreso), salida = detalle.Sum(c => c.salida) }).ToList().OrderBy(x => x.insumo).ToList();
-                    return query1; ;
+                    return query1;
                 }
             }
             catch (Exception ex)

@@ -180,7 +180,7 @@ namespace WCF_Ixdato.DA
                     var rows = db.tbl_ordencompra.Where(p => p.oco_int_id.Equals(id))
                         .Set(p => p.nsincronizado, 1)
                         .Update();
-                    return true; ;
+                    return true;
                 }
                 catch (Exception e)
                 {
@@ -203,7 +203,7 @@ namespace WCF_Ixdato.DA
                     var rows = db.tbl_ordencompra_detalle.Where(p => p.ocd_int_detalle.Equals(iddetalle))
                         .Set(p => p.nsincronizado, 1)
                         .Update();
-                    return true; ;
+                    return true;
                 }
                 catch (Exception e)
                 {
