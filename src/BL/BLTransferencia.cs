@@ -54,11 +54,11 @@ namespace WCF_Ixdato.BL
         public static List<BETransferencia> ListarPendientes(int idlocaldestino)
         {
             var listadodatamodel = DATransferencia.listarPendientes(idlocaldestino);
-            List<BETransferencia> reporteVentas = new List<BETransferencia>();
+            List<BETransferencia> transferencias = new List<BETransferencia>();
             foreach (var item in listadodatamodel)
             {
                 List<BETransferenciaDetalle> listarTransferenciaDetalle = new List<BETransferenciaDetalle>();
-                BETransferencia reporteVenta = new BETransferencia()
+                BETransferencia transferencia = new BETransferencia()
                 {
                     trf_int_id = item.trf_int_id,
                     trf_vch_serie = item.trf_vch_serie,
@@ -75,7 +75,7 @@ namespace WCF_Ixdato.BL
 
                 foreach (var itemdetalle in listadodatamodeldetalle)
                 {
-                    BETransferenciaDetalle reporteDetalle = new BETransferenciaDetalle()
+                    BETransferenciaDetalle transferenciaDetalle = new BETransferenciaDetalle()
                     {
 
                         trf_int_id = itemdetalle.trf_int_id,
@@ -85,13 +85,13 @@ namespace WCF_Ixdato.BL
                         trd_dec_cantidadpedido = itemdetalle.trd_dec_cantidadpedido,
                         trd_dec_cantidadproduccion = itemdetalle.trd_dec_cantidadproduccion,
                     };
-                    listarTransferenciaDetalle.Add(reporteDetalle);
+                    listarTransferenciaDetalle.Add(transferenciaDetalle);
                 }
-                reporteVenta.detalle = listarTransferenciaDetalle;
+                transferencia.detalle = listarTransferenciaDetalle;
 
-                reporteVentas.Add(reporteVenta);
+                transferencias.Add(transferencia);
             }
-            return reporteVentas;
+            return transferencias;
         }
 
         public static List<BETransferenciaDetalle> ListarPendientesCheck(int idlocaldestino)
